@@ -1,0 +1,12 @@
+internal static class ApplicationConfiguration {
+    /// <summary>
+    /// Call before creating any window, because SetCompatibleTextRenderingDefault throws
+    /// afterwards.
+    /// </summary>
+    public static void Initialize() {
+        System.Windows.Forms.Application.EnableVisualStyles();
+        System.Windows.Forms.Application.SetCompatibleTextRenderingDefault(false);
+        System.Windows.Forms.Application.SetHighDpiMode(
+            System.Windows.Forms.HighDpiMode.SystemAware);
+    }
+}

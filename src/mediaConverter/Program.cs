@@ -1,0 +1,18 @@
+namespace mediaConverter
+{
+    internal static class Program
+    {
+        /// <summary>
+        ///  The main entry point for the application.
+        /// </summary>
+        [STAThread]
+        static void Main()
+        {
+            // To customize application configuration such as set high DPI settings or default font,
+            // see https://aka.ms/applicationconfiguration.
+            ApplicationConfiguration.Initialize();
+            // Closing this window ends the message loop, and with it the application.
+            Application.Run(new Form1());
+        }
+    }
+}
