@@ -40,3 +40,11 @@ internal static class ImageOutputProfiles
         return profiles;
     }
 }
+
+internal sealed record ImageOutputProfile(
+    string Label,
+    string Extension,
+    string Encoder,
+    bool AdjustableQuality,
+    string QualityCaption,
+    bool SupportsAnimation);

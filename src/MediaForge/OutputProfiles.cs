@@ -88,3 +88,12 @@ internal static class OutputProfiles
             .ToList();
     }
 }
+
+internal sealed record OutputProfile(
+    string Label,
+    string Extension,
+    bool AudioOnly,
+    string[] VideoEncoders,
+    string AudioEncoder);
+
+internal sealed record CodecOption(string Label, string Encoder);

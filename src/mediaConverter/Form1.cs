@@ -1,5 +1,3 @@
-using System.Diagnostics.Metrics;
-
 namespace mediaConverter
 {
     public partial class Form1 : Form

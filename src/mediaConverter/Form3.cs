@@ -213,16 +213,19 @@ namespace mediaConverter
         {
             string input = inputPathTextBox.Text;
             string output = outputPathTextBox.Text;
-            string codec = outputCodecDropdown.Text;
+            // ffmpeg's encoder names are the list's codec names in lower case; PCM takes the PCM
+            // codec of the chosen depth below.
+            string codec = outputCodecDropdown.Text.ToLower();
             string bitrate = outputBitRateDropdown.Text;
-            // This default only matters if no depth is selected. It is otherwise replaced before
-            // any encoder starts.
+            // These defaults only matter if no depth is selected. They are otherwise replaced
+            // before any encoder starts.
             string bitdepth = "pcm_u8";
+            string sampleFormat = "u8";
             string freq = outputFrequencyDropdown.Text;
 
 
-            // Local functions capture these locals by reference, so each one reads bitdepth when
-            // it runs, after the assignment below, not when it is declared.
+            // Local functions capture these locals by reference, so each one reads codec and
+            // sampleFormat when it runs, after the assignments below, not when it is declared.
             void bitrateOnly()
             {
                 ProcessStartInfo ffmpeg = new ProcessStartInfo();
@@ -257,7 +260,7 @@ namespace mediaConverter
                 ffmpeg.UseShellExecute = false;
                 ffmpeg.CreateNoWindow = false;
 
-                foreach (string argument in new[] { "-i", input, "-c:a", codec, "-sample_fmt", bitdepth, "-ar", freq, output })
+                foreach (string argument in new[] { "-i", input, "-c:a", codec, "-sample_fmt", sampleFormat, "-ar", freq, output })
                 {
                     ffmpeg.ArgumentList.Add(argument);
                 }
@@ -267,34 +270,18 @@ namespace mediaConverter
                 converter.Start();
             }
 
-            void bothBitrateAndBitdepth()
-            {
-                ProcessStartInfo ffmpeg = new ProcessStartInfo();
-                ffmpeg.FileName = "ffmpeg.exe";
-                ffmpeg.RedirectStandardInput = true;
-                ffmpeg.UseShellExecute = false;
-                ffmpeg.CreateNoWindow = false;
-
-                foreach (string argument in new[] { "-i", input, "-c:a", codec, "-b:a", bitrate, "-sample_fmt", bitdepth, "-ar", freq, output })
-                {
-                    ffmpeg.ArgumentList.Add(argument);
-                }
-
-                Process converter = new Process();
-                converter.StartInfo = ffmpeg;
-                converter.Start();
-            }
-
-            // Indices follow the 8, 16, 24, 32-Bit order of the depth list. With no depth selected
-            // (AC3, MP3) bitdepth stays pcm_u8, but those codecs never use it.
-            if (outputBitDepthDropdown.SelectedIndex == 0) { bitdepth = "pcm_u8"; }
-            else if (outputBitDepthDropdown.SelectedIndex == 1) { bitdepth = "pcm_s16le"; }
-            else if (outputBitDepthDropdown.SelectedIndex == 2) { bitdepth = "pcm_s24le"; }
-            else if (outputBitDepthDropdown.SelectedIndex == 3) { bitdepth = "pcm_s32le"; }
+            // Indices follow the 8, 16, 24, 32-Bit order of the depth list. FLAC and ALAC take 24-Bit
+            // in 32-bit samples; 8-Bit (u8) they refuse. With no depth selected (AC3, MP3) the
+            // defaults stay, but those codecs never use them, nor does AAC, which takes float only.
+            if (outputBitDepthDropdown.SelectedIndex == 0) { bitdepth = "pcm_u8"; sampleFormat = "u8"; }
+            else if (outputBitDepthDropdown.SelectedIndex == 1) { bitdepth = "pcm_s16le"; sampleFormat = "s16"; }
+            else if (outputBitDepthDropdown.SelectedIndex == 2) { bitdepth = "pcm_s24le"; sampleFormat = "s32"; }
+            else if (outputBitDepthDropdown.SelectedIndex == 3) { bitdepth = "pcm_s32le"; sampleFormat = "s32"; }
+            if (codec == "pcm") { codec = bitdepth; }
 
             // Dispatch is by the codec's display text. Any other text, such as the "Codec"
             // placeholder when no format was picked, starts nothing.
-            if (outputCodecDropdown.Text == "AC3" || outputCodecDropdown.Text == "MP3")
+            if (outputCodecDropdown.Text == "AC3" || outputCodecDropdown.Text == "MP3" || outputCodecDropdown.Text == "AAC")
             {
                 bitrateOnly();
             }
@@ -303,11 +290,6 @@ namespace mediaConverter
             {
                 // Lossless and PCM outputs get a sample format instead of a bit rate.
                 bitdepthOnly();
-            }
-
-            else if (outputCodecDropdown.Text == "AAC")
-            {
-                bothBitrateAndBitdepth();
             }
         }
     }
