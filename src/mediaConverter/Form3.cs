@@ -270,14 +270,16 @@ namespace mediaConverter
                 converter.Start();
             }
 
-            // Indices follow the 8, 16, 24, 32-Bit order of the depth list. FLAC and ALAC take 24-Bit
-            // in 32-bit samples; 8-Bit (u8) they refuse. With no depth selected (AC3, MP3) the
-            // defaults stay, but those codecs never use them, nor does AAC, which takes float only.
+            // Indices follow the 8, 16, 24, 32-Bit order of the depth list. FLAC takes 24-Bit in
+            // 32-bit samples and ALAC the same in their planar form (s16p, s32p); 8-Bit both refuse.
+            // With no depth selected (AC3, MP3) the defaults stay, but those codecs never use them,
+            // nor does AAC, which takes float only.
             if (outputBitDepthDropdown.SelectedIndex == 0) { bitdepth = "pcm_u8"; sampleFormat = "u8"; }
             else if (outputBitDepthDropdown.SelectedIndex == 1) { bitdepth = "pcm_s16le"; sampleFormat = "s16"; }
             else if (outputBitDepthDropdown.SelectedIndex == 2) { bitdepth = "pcm_s24le"; sampleFormat = "s32"; }
             else if (outputBitDepthDropdown.SelectedIndex == 3) { bitdepth = "pcm_s32le"; sampleFormat = "s32"; }
             if (codec == "pcm") { codec = bitdepth; }
+            if (codec == "alac") { sampleFormat += "p"; }
 
             // Dispatch is by the codec's display text. Any other text, such as the "Codec"
             // placeholder when no format was picked, starts nothing.

@@ -39,7 +39,7 @@ public class MediaConverterFormsTests
     public void AudioConverterWritesEachFileTypeWithTheChosenCodec()
     {
         var folder = NewFolder();
-        var input = Make(folder, "tone.wav", "-f lavfi -i sine=frequency=440:duration=1");
+        var input = Make(folder, "tone.wav", "-f lavfi -i sine=frequency=440:duration=1 -ac 2");
         using var form = new Form3();
         form.Show();
         Find<TextBox>(form, "inputPathTextBox").Text = input;
