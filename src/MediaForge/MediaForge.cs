@@ -168,6 +168,8 @@ internal static class WatermarkRenderer
         width = Math.Max(160, width);
         height = Math.Max(90, height);
 
+        // The mark is made first, so a mark that cannot be made leaves no preview bitmap behind.
+        using var watermark = CreateBitmap(settings);
         var preview = new Bitmap(width, height, PixelFormat.Format32bppPArgb);
         using var graphics = Graphics.FromImage(preview);
         graphics.CompositingQuality = CompositingQuality.HighQuality;
@@ -185,7 +187,6 @@ internal static class WatermarkRenderer
         for (var y = 0; y < height; y += 40)
             graphics.DrawLine(gridPen, 0, y, width, y);
 
-        using var watermark = CreateBitmap(settings);
         // Size is a percentage of the canvas width; at 640 wide and 25% the watermark is 160 px
         // wide, and its height follows the aspect ratio.
         var scale = width * settings.Watermark.SizePercent / 100d;

@@ -82,22 +82,24 @@ namespace mediaConverter
         {
             // ffmpeg picks the output format from the output file's extension, so the dropdown
             // only matters through the path it rewrites. ArgumentList passes each path as its own
-            // argument, so spaces need no quoting.
+            // argument, so spaces need no quoting. -y answers ffmpeg's overwrite question, which the
+            // save dialog has already asked.
             ProcessStartInfo psiImage = new ProcessStartInfo()
             {
                 FileName = "ffmpeg.exe",
                 RedirectStandardInput = true,
                 UseShellExecute = false,
                 CreateNoWindow = false,
-                ArgumentList = { "-i", inputPathTextBox.Text, outputPathTextBox.Text }
+                ArgumentList = { "-y", "-i", inputPathTextBox.Text, outputPathTextBox.Text }
             };
 
-            Process ffmpegImage = new Process
+            using Process ffmpegImage = new Process
             {
                 StartInfo = psiImage
             };
 
-            // Returns at once; the conversion runs in ffmpeg's own console window.
+            // Returns at once; the conversion runs in ffmpeg's own console window. Disposing the
+            // Process releases only its handle and stdin pipe, not ffmpeg.
             ffmpegImage.Start();
         }
     }

@@ -237,16 +237,17 @@ namespace mediaConverter
                 ffmpeg.CreateNoWindow = false;
 
                 // ArgumentList quotes each element separately, so paths with spaces stay intact.
-                // The input goes after -i and the output path comes last, after all options.
-                foreach (string argument in new[] { "-i", input, "-c:a", codec, "-b:a", bitrate, "-ar", freq, output })
+                // The input goes after -i and the output path comes last, after all options. -y
+                // answers ffmpeg's overwrite question, which the save dialog has already asked.
+                foreach (string argument in new[] { "-y", "-i", input, "-c:a", codec, "-b:a", bitrate, "-ar", freq, output })
                 {
                     ffmpeg.ArgumentList.Add(argument);
                 }
 
-                Process converter = new Process();
+                using Process converter = new Process();
                 converter.StartInfo = ffmpeg;
                 // Start returns at once. The conversion runs on its own, and the click handler
-                // never waits for it or reads its exit code.
+                // never waits for it or reads its exit code; disposing releases only the handle.
                 converter.Start();
             }
 
@@ -260,12 +261,12 @@ namespace mediaConverter
                 ffmpeg.UseShellExecute = false;
                 ffmpeg.CreateNoWindow = false;
 
-                foreach (string argument in new[] { "-i", input, "-c:a", codec, "-sample_fmt", sampleFormat, "-ar", freq, output })
+                foreach (string argument in new[] { "-y", "-i", input, "-c:a", codec, "-sample_fmt", sampleFormat, "-ar", freq, output })
                 {
                     ffmpeg.ArgumentList.Add(argument);
                 }
 
-                Process converter = new Process();
+                using Process converter = new Process();
                 converter.StartInfo = ffmpeg;
                 converter.Start();
             }

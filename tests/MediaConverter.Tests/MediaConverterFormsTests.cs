@@ -30,6 +30,8 @@ public class MediaConverterFormsTests
 
         Find<ComboBox>(form, "outputDropdown").SelectedIndex = 0;
         Assert.Equal(Path.Combine(folder, "converted.jpg"), outputBox.Text);
+        // An earlier (empty) file at the output path, which the save dialog lets the user overwrite.
+        File.WriteAllText(outputBox.Text, string.Empty);
 
         Find<Button>(form, "imageFinalButton").PerformClick();
         Assert.Contains("codec_name=mjpeg", ProbeWhenReady(outputBox.Text, "v:0"));
@@ -64,6 +66,10 @@ public class MediaConverterFormsTests
             (4, 0, -1, ["codec_name=mp3"]),
             (2, 0, 0, [])
         };
+        // Two outputs already exist (empty), as after an overwrite confirmed in the save
+        // dialog: one for a bit-rate codec, one for a bit-depth codec.
+        File.WriteAllText(Path.Combine(folder, "out0.aac"), string.Empty);
+        File.WriteAllText(Path.Combine(folder, "out5.wav"), string.Empty);
         var outputs = new List<string>();
         foreach (var (type, codecIndex, depthIndex, _) in cases)
         {
