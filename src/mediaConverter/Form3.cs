@@ -247,7 +247,8 @@ namespace mediaConverter
                 using Process converter = new Process();
                 converter.StartInfo = ffmpeg;
                 // Start returns at once. The conversion runs on its own, and the click handler
-                // never waits for it or reads its exit code; disposing releases only the handle.
+                // never waits for it or reads its exit code. Disposing the Process releases only its
+                // handle and stdin pipe, not ffmpeg.
                 converter.Start();
             }
 
