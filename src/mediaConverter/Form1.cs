@@ -40,8 +40,8 @@ namespace mediaConverter
         {
             MessageBox.Show("This Feature is currently NOT functional, this page exists only to prove I've actually been doing something." + new String(' ', 10), "Coming Soon", MessageBoxButtons.OK, MessageBoxIcon.Information);
             // The notice is modal, so this window opens only after it is dismissed.
-            Form imageConvert = new Form3();
-            imageConvert.Show();
+            Form audioConvert = new Form3();
+            audioConvert.Show();
         }
 
         private void convertVideoButton_Click(object sender, EventArgs e)
