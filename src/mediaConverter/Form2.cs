@@ -37,15 +37,15 @@ namespace mediaConverter
                 // Compared lowercased, so ".PNG" selects PNG; an unlisted extension leaves the
                 // selection alone. When this changes the index, the selection handler rewrites the
                 // path with its canonical extension, e.g. "pic.jpeg" becomes "pic.jpg".
-                string outputPath = Path.GetExtension(outputPathTextBox.Text).Trim().ToLower();
-                if (outputPath == ".jpg" || outputPath == ".jpeg") { outputDropdown.SelectedIndex = 0; }
-                else if (outputPath == ".png") { outputDropdown.SelectedIndex = 1; }
-                else if (outputPath == ".gif") { outputDropdown.SelectedIndex = 2; }
-                else if (outputPath == ".bmp") { outputDropdown.SelectedIndex = 3; }
-                else if (outputPath == ".tif" || outputPath == ".tiff") { outputDropdown.SelectedIndex = 4; }
-                else if (outputPath == ".webp") { outputDropdown.SelectedIndex = 5; }
-                else if (outputPath == ".heif") { outputDropdown.SelectedIndex = 6; }
-                else if (outputPath == ".ico") { outputDropdown.SelectedIndex = 7; }
+                string extension = Path.GetExtension(outputPathTextBox.Text).Trim().ToLower();
+                if (extension == ".jpg" || extension == ".jpeg") { outputDropdown.SelectedIndex = 0; }
+                else if (extension == ".png") { outputDropdown.SelectedIndex = 1; }
+                else if (extension == ".gif") { outputDropdown.SelectedIndex = 2; }
+                else if (extension == ".bmp") { outputDropdown.SelectedIndex = 3; }
+                else if (extension == ".tif" || extension == ".tiff") { outputDropdown.SelectedIndex = 4; }
+                else if (extension == ".webp") { outputDropdown.SelectedIndex = 5; }
+                else if (extension == ".heif") { outputDropdown.SelectedIndex = 6; }
+                else if (extension == ".ico") { outputDropdown.SelectedIndex = 7; }
             }
         }
 
