@@ -115,7 +115,7 @@ namespace mediaConverter
             this.outputCodecDropdown.Size = new System.Drawing.Size(173, 27);
             this.outputCodecDropdown.TabIndex = 15;
             this.outputCodecDropdown.Text = "Codec";
-            this.outputCodecDropdown.SelectedIndexChanged += new System.EventHandler(this.outputCodecDropdown_SelectedIndexChanged_1);
+            this.outputCodecDropdown.SelectedIndexChanged += new System.EventHandler(this.outputCodecDropdown_SelectedIndexChanged);
 
             // outputBitRateDropdown
             this.outputBitRateDropdown.Font = new System.Drawing.Font("Roboto", 12F);

@@ -131,7 +131,7 @@ namespace mediaConverter
 
         }
 
-        private void outputCodecDropdown_SelectedIndexChanged_1(object sender, EventArgs e)
+        private void outputCodecDropdown_SelectedIndexChanged(object sender, EventArgs e)
         {
             outputBitRateDropdown.Items.Clear();
             outputBitDepthDropdown.Items.Clear();
