@@ -219,7 +219,7 @@ namespace mediaConverter
             string bitrate = outputBitRateDropdown.Text;
             // These defaults only matter if no depth is selected. They are otherwise replaced
             // before any encoder starts.
-            string bitdepth = "pcm_u8";
+            string pcmCodec = "pcm_u8";
             string sampleFormat = "u8";
             string freq = outputFrequencyDropdown.Text;
 
@@ -276,11 +276,11 @@ namespace mediaConverter
             // 32-bit samples and ALAC the same in their planar form (s16p, s32p); 8-Bit both refuse.
             // With no depth selected (AC3, MP3) the defaults stay, but those codecs never use them,
             // nor does AAC, which takes float only.
-            if (outputBitDepthDropdown.SelectedIndex == 0) { bitdepth = "pcm_u8"; sampleFormat = "u8"; }
-            else if (outputBitDepthDropdown.SelectedIndex == 1) { bitdepth = "pcm_s16le"; sampleFormat = "s16"; }
-            else if (outputBitDepthDropdown.SelectedIndex == 2) { bitdepth = "pcm_s24le"; sampleFormat = "s32"; }
-            else if (outputBitDepthDropdown.SelectedIndex == 3) { bitdepth = "pcm_s32le"; sampleFormat = "s32"; }
-            if (codec == "pcm") { codec = bitdepth; }
+            if (outputBitDepthDropdown.SelectedIndex == 0) { pcmCodec = "pcm_u8"; sampleFormat = "u8"; }
+            else if (outputBitDepthDropdown.SelectedIndex == 1) { pcmCodec = "pcm_s16le"; sampleFormat = "s16"; }
+            else if (outputBitDepthDropdown.SelectedIndex == 2) { pcmCodec = "pcm_s24le"; sampleFormat = "s32"; }
+            else if (outputBitDepthDropdown.SelectedIndex == 3) { pcmCodec = "pcm_s32le"; sampleFormat = "s32"; }
+            if (codec == "pcm") { codec = pcmCodec; }
             if (codec == "alac") { sampleFormat += "p"; }
 
             // Dispatch is by the codec's display text. Any other text, such as the "Codec"
