@@ -114,8 +114,8 @@ internal static class WatermarkRenderer
 
             // The outline takes the opposite of the text's brightness, black behind light text and
             // white behind dark text, so the text stays readable on any frame.
-            var darkBackdrop = color.GetBrightness() >= 0.5f ? Color.Black : Color.White;
-            using var shadowBrush = new SolidBrush(Color.FromArgb(alpha, darkBackdrop.R, darkBackdrop.G, darkBackdrop.B));
+            var shadowColor = color.GetBrightness() >= 0.5f ? Color.Black : Color.White;
+            using var shadowBrush = new SolidBrush(Color.FromArgb(alpha, shadowColor.R, shadowColor.G, shadowColor.B));
             using var textBrush = new SolidBrush(Color.FromArgb(alpha, color.R, color.G, color.B));
             // The outline width follows the font size but stays between 1.5 and 5 pixels; a 48 px
             // font gives 48 * 0.055 = 2.64.
