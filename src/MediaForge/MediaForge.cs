@@ -189,8 +189,7 @@ internal static class WatermarkRenderer
 
         // Size is a percentage of the canvas width; at 640 wide and 25% the watermark is 160 px
         // wide, and its height follows the aspect ratio.
-        var scale = width * settings.Watermark.SizePercent / 100d;
-        var itemWidth = Math.Max(1, (int)Math.Round(scale));
+        var itemWidth = Math.Max(1, (int)Math.Round(width * settings.Watermark.SizePercent / 100d));
         var itemHeight = Math.Max(1, (int)Math.Round(watermark.Height * itemWidth / (double)watermark.Width));
         // The margin is limited to a third of the shorter side, so at 640 x 360 anything above 120
         // is reduced to 120.
